@@ -11,8 +11,7 @@ using System.Security.Cryptography;
 using System.Resources;
 using PROJETO;
 using PROJETO.DataProviders;
-using PROJETO.BusinessObjects;
-using PROJETO.WEB_UI;
+using COMPONENTS.Data;
 
 namespace PROJETO.DataPages
 {
@@ -211,7 +210,7 @@ namespace PROJETO.DataPages
         {
             #region Updating item from controls
 
-            if (PageState != FormStateEnum.List && IsPostBack)
+            if (PageState != FormStateEnum.BROWSE && IsPostBack)
             {
                 //Do Nothing                
             }
@@ -230,19 +229,19 @@ namespace PROJETO.DataPages
         {
             GeneralDataProviderItem Item = this.PageProvider.GetDataProviderItem(this.DataProvider);
  			
-            if (PageState != FormStateEnum.List)
+            if (PageState != FormStateEnum.BROWSE)
             {
             }
             else
             {
-                Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.Absolute);
+                Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber, FormPositioningEnum.CURRENT);
             }
             //Initialize Alias
             if (EnableValidation)
             {
                 InitializeAlias(Item);
 
-                if (PageState == FormStateEnum.Insert)
+                if (PageState == FormStateEnum.INSERT)
                 {
                     FillAuxiliarTables();
                 }
@@ -278,7 +277,7 @@ namespace PROJETO.DataPages
             {
 				
             }
-            if (!PageInsert && PageState == FormStateEnum.List)
+            if (!PageInsert && PageState == FormStateEnum.BROWSE)
                 DisableEnableContros(false);
             else
                 DisableEnableContros(true); 
