@@ -68,8 +68,8 @@ namespace SiteTests
 			Assert.Contains("<option value=\"2\">Norte</option>", Page.Html);
 
 			string Date = NewDate();
-			Assert.Contains("sweetAlert_SweetAlert1();", SaveNew(Date, "2", "Culto de Natal").Html);
-			Assert.Equal("Culto de Natal", OpenMessage("ParamMensagem=" + Date + "&ParamDistrito=2").Field("TxtNome"));
+			Assert.Contains("sweetAlert_SweetAlert1();", SaveNew(Date, "2", "Culto d'Ação \\ Natal").Html);
+			Assert.Equal("Culto d'Ação \\ Natal", OpenMessage("ParamMensagem=" + Date + "&ParamDistrito=2").Field("TxtNome"));
 		}
 
 		[Fact]
