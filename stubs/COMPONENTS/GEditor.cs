@@ -1,6 +1,5 @@
 // Stand-in for the HTML editor of COMPONENTS.dll, the site generator's runtime library, which no
 // registry serves: a plain textarea whose text is the editor's content.
-using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -19,11 +18,10 @@ namespace COMPONENTS
 			set { Text = value; }
 		}
 
-		// Written whole: the writer would indent the content, and the browser would post that back.
+		// Rendered with no indent: the writer would indent the content, and the browser would post that back.
 		protected override void Render(HtmlTextWriter writer)
 		{
-			writer.Write("<textarea name=\"" + UniqueID + "\" id=\"" + ClientID + "\" rows=\"" + Rows + "\" cols=\"" + Columns + "\">\n"
-				+ HttpUtility.HtmlEncode(Text) + "</textarea>");
+			base.Render(new HtmlTextWriter(writer.InnerWriter, ""));
 		}
 	}
 }
