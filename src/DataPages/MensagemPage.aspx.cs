@@ -148,7 +148,7 @@ namespace PROJETO.DataPages
 			{
 				if (!string.IsNullOrEmpty(ParamMensagem) && !string.IsNullOrEmpty(ParamDistrito))
 				{
-					PageProvider.MainProvider.DataProvider.StartFilter = "(" + Dao.PoeColAspas("Data") +  " = "+ Dao.ToSql(ParamMensagem.ToString(),COMPONENTS.Data.FieldType.Date,true) + " ) and " + Dao.PoeColAspas("Distrito") +  " = "+ Dao.ToSql(ParamDistrito.ToString(),COMPONENTS.Data.FieldType.Numeric,true);	
+					PageProvider.MainProvider.DataProvider.StartFilter = "(" + Dao.PoeColAspas("Data") +  " = "+ Dao.ToSql(ParamMensagem,COMPONENTS.Data.FieldType.Date,true) + " ) and " + Dao.PoeColAspas("Distrito") +  " = "+ Dao.ToSql(ParamDistrito,COMPONENTS.Data.FieldType.Numeric,true);	
 				}
 				else
 				{
@@ -599,7 +599,6 @@ namespace PROJETO.DataPages
 		
 		protected void ___Form1_OnSaveSucceeded(GeneralDataProviderItem Item)
 		{
-		bool SuccessInAction = true;
 		try
 		{
 			{ 
@@ -608,7 +607,6 @@ namespace PROJETO.DataPages
 		}
 		catch (Exception ex)
 		{
-			SuccessInAction  = false;
 			PageErrors.Add("Error", ex.Message);
 			ShowErrors();
 		}
@@ -616,7 +614,6 @@ namespace PROJETO.DataPages
 		
 		protected void ___Form1_OnRemoveSucceeded(GeneralDataProviderItem Item)
 		{
-		bool SuccessInAction = true;
 		try
 		{
 			string url = ResolveUrl("~/Secretaria/Paginas/HomeSecretaria.aspx");
@@ -637,7 +634,6 @@ namespace PROJETO.DataPages
 		}
 		catch (Exception ex)
 		{
-			SuccessInAction  = false;
 			PageErrors.Add("Error", ex.Message);
 			ShowErrors();
 		}
@@ -659,7 +655,6 @@ namespace PROJETO.DataPages
 			bool allowFilter = false;
 			if (pair.Value != null)
 				allowFilter = Convert.ToBoolean(pair.Value);
-			int itemCount = Convert.ToInt32(e.Context["ItemsCount"]);
 			e.EndOfItems = PageProvider.FillCombo(PageProvider.CBDistritoProvider, sender as RadComboBox, e.NumberOfItems, e.Text, allowFilter);
 		}
 		#endregion

@@ -64,7 +64,6 @@ namespace Telerik.Web.UI
 			if (Items.Count == 0 && ItemsRequested != null)
 			{
 				RadComboBoxItemsRequestedEventArgs args = new RadComboBoxItemsRequestedEventArgs();
-				args.Context["ItemsCount"] = 0;
 				args.Context["AllowFilter"] = Attributes["AllowFilter"];
 				ItemsRequested(this, args);
 			}
