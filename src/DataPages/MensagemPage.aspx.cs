@@ -288,7 +288,7 @@ namespace PROJETO.DataPages
 		//Formulas
 		
 		
-				public bool Enable_Formula1006919238()
+				public bool Enable_FormulaCBDistrito()
 				{
 					if (!(PageState == FormStateEnum.BROWSE))
 					{
@@ -300,7 +300,7 @@ namespace PROJETO.DataPages
 					else throw new Exception();
 				}
 		
-				public bool Disable_Formula314760145()
+				public bool Disable_FormulaCBDistrito()
 				{
 					if (!(PageState == FormStateEnum.BROWSE))
 					{
@@ -404,12 +404,12 @@ namespace PROJETO.DataPages
 			
 			try
 			{
-				CBDistrito.Enabled = Enable_Formula1006919238();
+				CBDistrito.Enabled = Enable_FormulaCBDistrito();
 			} catch {}
 			
 			try
 			{
-				CBDistrito.Enabled = Disable_Formula314760145();
+				CBDistrito.Enabled = Disable_FormulaCBDistrito();
 			} catch {}
 			
 		}		
